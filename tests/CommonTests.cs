@@ -63,8 +63,10 @@ namespace Tests
         [Fact]
         public void EnumsAreWrittenAndReadByMemberName()
         {
-            Assert.Equal("\"ColdWater1\"", JsonConvert.SerializeObject(MeterType.ColdWater1));
-            Assert.Equal(ExpensesType.HMGTFee, JsonConvert.DeserializeObject<ExpensesType>("\"HMGTFee\""));
+            var json = JsonConvert.SerializeObject(MeterType.ColdWater1);
+
+            Assert.Equal("\"ColdWater1\"", json);
+            Assert.Equal(MeterType.ColdWater1, JsonConvert.DeserializeObject<MeterType>(json));
         }
     }
 }
