@@ -37,7 +37,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PasswordHashDependsOnPasswordAndSalt()
+        public void PasswordHashIsStableForOneSaltAndDiffersForAnother()
         {
             var salt = PasswordHash.GenerateDynamicSalt();
             var hash = PasswordHash.CreatePasswordHash("secret", salt);
