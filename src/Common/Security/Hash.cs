@@ -9,7 +9,7 @@ namespace Common.Security
         {
             using (var sha256 = SHA256.Create())
             {
-                byte[] bytes = Encoding.ASCII.GetBytes(input);
+                byte[] bytes = Encoding.UTF8.GetBytes(input);
                 var hashBytes = sha256.ComputeHash(bytes);
 
                 var builder = new StringBuilder();
@@ -25,7 +25,7 @@ namespace Common.Security
         {
             using (var md5 = MD5.Create())
             {
-                byte[] bytes = Encoding.ASCII.GetBytes(input);
+                byte[] bytes = Encoding.UTF8.GetBytes(input);
                 byte[] hashBytes = md5.ComputeHash(bytes);
 
                 StringBuilder sb = new StringBuilder();
