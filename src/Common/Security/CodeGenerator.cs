@@ -9,13 +9,13 @@ namespace Common.Security
         public static string GetTokenForVerifyEmail(int userId)
         {
             var dataToEncrypt = Encoding.UTF8.GetBytes(userId.ToString());
-            var iv = Encoding.UTF8.GetBytes("ENCRYPTION_KEY_PLACEHOLDER_32BYT");
+            var key = Encoding.UTF8.GetBytes("ENCRYPTION_KEY_PLACEHOLDER_32BYT");
             string encryptedBase64 = null;
             using (var algorithm = new AesCryptoServiceProvider())
             {
                 algorithm.KeySize = 256;
                 algorithm.BlockSize = 128;
-                algorithm.Key = iv;
+                algorithm.Key = key;
                 algorithm.Padding = PaddingMode.PKCS7;
                 algorithm.Mode = CipherMode.ECB;
                
