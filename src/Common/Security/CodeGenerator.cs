@@ -35,9 +35,7 @@ namespace Common.Security
 
         public static int GetOneTimeCode()
         {
-            var result = RandomNumberGenerator.GetInt32(1000, 9999);
-
-            return result;
+            return RandomNumberGenerator.GetInt32(1000, 9999);
         }
 
         public static string GetRandomString(int length)
