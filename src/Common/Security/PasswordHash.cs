@@ -7,9 +7,9 @@ namespace Common.Security
     {
         public static string CreatePasswordHash(string password, string dynamicSalt)
         {
-            byte[] passwordBytes = Encoding.GetEncoding(65001).GetBytes(password);
-            byte[] dynamicSaltBytes = Encoding.GetEncoding(65001).GetBytes(dynamicSalt);
-            byte[] staticSaltBytes = Encoding.GetEncoding(65001).GetBytes("STATIC_SALT_PLACEHOLDER");
+            byte[] passwordBytes = Encoding.UTF8.GetBytes(password);
+            byte[] dynamicSaltBytes = Encoding.UTF8.GetBytes(dynamicSalt);
+            byte[] staticSaltBytes = Encoding.UTF8.GetBytes("STATIC_SALT_PLACEHOLDER");
 
             string generatedHashBase64 = null;
 
