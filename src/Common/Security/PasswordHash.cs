@@ -21,7 +21,7 @@ namespace Common.Security
                 byte[] passSaltHash = sha256.ComputeHash(passSalt);
 
                 byte[] passSaltHashSalt = passSaltHash.Concat(staticSaltBytes).ToArray();
-                byte[] passSaltHashSaltHash = sha256.ComputeHash(passSaltHashSalt).ToArray();
+                byte[] passSaltHashSaltHash = sha256.ComputeHash(passSaltHashSalt);
 
                 generatedHashBase64 = Convert.ToBase64String(passSaltHashSaltHash);
             }
