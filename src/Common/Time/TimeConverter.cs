@@ -4,8 +4,7 @@ namespace Common.Time
     {
         public static DateTime UnixSecondsToDateTime(long count)
         {
-            var startDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            return startDate.AddSeconds(count);
+            return DateTime.UnixEpoch.AddSeconds(count);
         }
         public static long? DateTimeToUnixSeconds(DateTime? date)
         {
@@ -13,8 +12,7 @@ namespace Common.Time
             {
                 return null;
             }
-            var startDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            return Convert.ToInt64((date.Value- startDate).TotalSeconds);
+            return Convert.ToInt64((date.Value - DateTime.UnixEpoch).TotalSeconds);
         }
     }
 }
