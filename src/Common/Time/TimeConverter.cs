@@ -2,9 +2,9 @@ namespace Common.Time
 {
     public static class TimeConverter
     {
-        public static DateTime UnixSecondsToDateTime(long count)
+        public static DateTime UnixSecondsToDateTime(long seconds)
         {
-            return DateTime.UnixEpoch.AddSeconds(count);
+            return DateTime.UnixEpoch.AddSeconds(seconds);
         }
         public static long? DateTimeToUnixSeconds(DateTime? date)
         {
